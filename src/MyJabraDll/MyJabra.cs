@@ -19,6 +19,30 @@ public partial class MyJabra : IDisposable
 	{
 	}
 
+	public int ConnectAPI()
+	{
+		try
+		{
+			DeviceServiceConnector.Connect(OnShutdown, OnDeviceAttached, OnDeviceDetached);
+		}
+		catch (Exception)
+		{
+			return 0;
+		}
+		return 1;
+	}
+
+	public void DisconnectAPI()
+	{
+		DeviceServiceConnector.Disconnect();
+		SetSelectedDevice(null_device);
+	}
+
+	private void SetSelectedDevice(IDevice device)
+	{
+		m_device = device;
+	}
+
 	/// <summary>
 	/// Does nothing while no device is selected, such as after detach or shutdown.
 	/// </summary>
