@@ -13,7 +13,6 @@ public class MyJabraGlobalPtr
 		{
 			m_myJabra = new MyJabra();
 		}
-		MyJabra myJabra2 = m_myJabra;
-		return myJabra2;
+		return m_myJabra;
 	}
 }
