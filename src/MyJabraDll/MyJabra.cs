@@ -92,9 +92,9 @@ public partial class MyJabra : IDisposable
 	{
 	}
 
-	protected virtual void Dispose(bool t)
+	protected virtual void Dispose(bool disposing)
 	{
-		if (t)
+		if (disposing)
 		{
 			Cleanup();
 		}
