@@ -1,5 +1,3 @@
-#pragma warning disable 28251
-
 /// <summary>
 /// Static entry points taking a native CJabraCtrl pointer; every call goes through the single
 /// shared MyJabra instance.
